@@ -1,0 +1,4 @@
+public class GameEnums {
+	
+	public const string Score = "Score";
+}

@@ -1,0 +1,4 @@
+public class selectedBikeData {
+	
+	public static string selectedbike;
+}
