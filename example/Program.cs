@@ -12,9 +12,7 @@ public static class Program
 		float seconds = args.Length > 1 ? float.Parse(args[1], CultureInfo.InvariantCulture) : 130f;
 
 		Console.WriteLine("== Level complete: level " + level + " in " + seconds + " s");
-		Scenes.LevelPlayed(level, seconds);
-		Levelcomplete complete = Scenes.Levelcomplete();
-		Engine.Frame(0f);
+		Levelcomplete complete = Scenes.Levelcomplete(level, seconds);
 		Engine.Frame(3f);
 		Console.WriteLine("stars " + Scenes.Shown("1star", "2star", "3star") + ", level score " + Levelcomplete.levelscore + ", Score " + PlayerPrefs.GetInt(GameEnums.Score) + ", LevelsUnlocked " + PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 		foreach (string button in new[] { "nextlevel", "retry", "home", "mgames", "completetext", "completetext", "fb", "lBorad", "Achievements", "board" })
@@ -27,9 +25,7 @@ public static class Program
 		Console.WriteLine("authenticationSucceededEvent: isSignG " + GSConfig.isSignG);
 
 		Console.WriteLine("== Win screen: level " + level + " in " + seconds + " s");
-		Scenes.LevelPlayed(level, seconds);
-		newGameWinScript win = Scenes.Win();
-		Engine.Frame(0f);
+		newGameWinScript win = Scenes.Win(level, seconds);
 		Engine.Frame(4f);
 		Console.WriteLine("stars " + Scenes.Shown("star1", "star2", "star3") + ", level score " + newGameWinScript.levelscore + ", Score " + PlayerPrefs.GetInt(GameEnums.Score) + ", LevelsUnlocked " + PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 		Console.WriteLine(win.urTime.text + " " + win.yourTime.text + "   " + win.bsttime.text + " " + win.bestTime.text);
@@ -43,7 +39,6 @@ public static class Program
 
 		Console.WriteLine("== Steering wheel, centred at (200, 500) in GUI pixels");
 		Scenes.Wheel(200f, 500f);
-		Engine.Frame(0f);
 		Scenes.Mouse(240f, Screen.height - 500f, true);
 		Scenes.Mouse(200f, Screen.height - 540f, true);
 		Console.WriteLine("dragged a quarter turn: angle " + steering.angle);

@@ -5,7 +5,7 @@ using UnityEngine;
 public static class Scenes
 {
 	// The game as the level just played leaves it.
-	public static void LevelPlayed(int level, float seconds)
+	static void LevelPlayed(int level, float seconds)
 	{
 		JControlledCar.currentlevel = level;
 		JControlledCar.timeseconds = seconds;
@@ -14,8 +14,10 @@ public static class Scenes
 		newsmoothfollow.displaySeconds = (int)seconds % 60;
 	}
 
-	public static Levelcomplete Levelcomplete()
+	// Each screen is built on an empty scene after the level played, and started by its first frame.
+	public static Levelcomplete Levelcomplete(int level, float seconds)
 	{
+		LevelPlayed(level, seconds);
 		Engine.LoadEmptyScene();
 		Texture("leveltext", 400, 80, 0.3f, 0.85f);
 		Texture("lBorad", 180, 64, 0.27f, -0.2f);
@@ -35,11 +37,14 @@ public static class Scenes
 		Hidden("1star", 100, 100, 0f, 0f);
 		Hidden("2star", 100, 100, 0f, 0f);
 		Hidden("3star", 100, 100, 0f, 0f);
-		return new GameObject("levelcomplete").AddComponent<Levelcomplete>();
+		Levelcomplete complete = new GameObject("levelcomplete").AddComponent<Levelcomplete>();
+		Engine.Frame(0f);
+		return complete;
 	}
 
-	public static newGameWinScript Win()
+	public static newGameWinScript Win(int level, float seconds)
 	{
+		LevelPlayed(level, seconds);
 		Engine.LoadEmptyScene();
 		Texture("goodJobText", 400, 80, 0.35f, 0.8f);
 		Texture("Facebook", 150, 60, 0.3f, -0.2f);
@@ -55,6 +60,7 @@ public static class Scenes
 		win.yourTime = Text("yourTime");
 		win.bsttime = Text("bsttime");
 		win.bestTime = Text("bestTime");
+		Engine.Frame(0f);
 		return win;
 	}
 
@@ -66,6 +72,7 @@ public static class Scenes
 		wheel.transform.localPosition = new Vector3(x, y, 0f);
 		steering script = wheel.AddComponent<steering>();
 		script.texture = new Texture2D();
+		Engine.Frame(0f);
 		return script;
 	}
 

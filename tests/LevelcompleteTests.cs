@@ -12,21 +12,13 @@ public class LevelcompleteTests
 		Debug.lines.Clear();
 	}
 
-	static Levelcomplete Play(int level, float seconds)
-	{
-		Scenes.LevelPlayed(level, seconds);
-		Levelcomplete screen = Scenes.Levelcomplete();
-		Engine.Frame(0f);
-		return screen;
-	}
-
 	[Theory]
 	[InlineData(130f, 3, 5000)]
 	[InlineData(200f, 2, 3000)]
 	[InlineData(300f, 1, 1000)]
 	public void TheTimeGivesStarsScoreAndUnlock(float seconds, int stars, int score)
 	{
-		Play(3, seconds);
+		Scenes.Levelcomplete(3, seconds);
 		Engine.Frame(3f);
 		Assert.Equal(stars, Scenes.Shown("1star", "2star", "3star"));
 		Assert.Equal(score, PlayerPrefs.GetInt(GameEnums.Score));
@@ -38,7 +30,7 @@ public class LevelcompleteTests
 	{
 		PlayerPrefs.SetInt(GameEnums.Score, 1000);
 		PlayerPrefs.SetInt(gameEnum.LevelsUnlocked, 9);
-		Play(3, 130f);
+		Scenes.Levelcomplete(3, 130f);
 		Assert.Equal(6000, PlayerPrefs.GetInt(GameEnums.Score));
 		Assert.Equal(9, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 	}
@@ -46,7 +38,7 @@ public class LevelcompleteTests
 	[Fact]
 	public void ButtonsAreSizedAndMoveInThenTheAdIsAsked()
 	{
-		Play(3, 130f);
+		Scenes.Levelcomplete(3, 130f);
 		Assert.Contains("checkAchievments", Debug.lines);
 		Engine.Frame(2f);
 		Assert.DoesNotContain("ShowAd LEVEL_COMPLETE", Debug.lines);
@@ -62,7 +54,7 @@ public class LevelcompleteTests
 	[Fact]
 	public void EachButtonDoesItsJob()
 	{
-		Play(3, 130f);
+		Scenes.Levelcomplete(3, 130f);
 		Engine.Frame(3f);
 		Debug.lines.Clear();
 		Scenes.Click("nextlevel");
@@ -80,7 +72,7 @@ public class LevelcompleteTests
 	[Fact]
 	public void RateUsOpensThePageOnceForTwoClicks()
 	{
-		Play(3, 130f);
+		Scenes.Levelcomplete(3, 130f);
 		Engine.Frame(3f);
 		Scenes.Click("completetext");
 		Scenes.Click("completetext");
@@ -91,7 +83,7 @@ public class LevelcompleteTests
 	public void SignInSetsIsSignG()
 	{
 		GSConfig.isSignG = false;
-		Play(3, 130f).gameObject.SendMessage("authenticationSucceededEvent", "");
+		Scenes.Levelcomplete(3, 130f).gameObject.SendMessage("authenticationSucceededEvent", "");
 		Assert.True(GSConfig.isSignG);
 	}
 }

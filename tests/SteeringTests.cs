@@ -7,7 +7,6 @@ public class SteeringTests
 	public SteeringTests()
 	{
 		Scenes.Wheel(200f, 500f);
-		Engine.Frame(0f);
 	}
 
 	[Fact]

@@ -10,19 +10,11 @@ public class WinTests
 		Loading.levelName = null;
 	}
 
-	static newGameWinScript Play(int level, float seconds)
-	{
-		Scenes.LevelPlayed(level, seconds);
-		newGameWinScript win = Scenes.Win();
-		Engine.Frame(0f);
-		return win;
-	}
-
 	[Fact]
 	public void TheTimeGivesStarsScoreAndUnlock()
 	{
 		PlayerPrefs.SetInt(GameEnums.Score, 1000);
-		Play(3, 130f);
+		Scenes.Win(3, 130f);
 		Engine.Frame(2f);
 		Assert.Equal(3, Scenes.Shown("star1", "star2", "star3"));
 		Assert.Equal(6000, PlayerPrefs.GetInt(GameEnums.Score));
@@ -32,7 +24,7 @@ public class WinTests
 	[Fact]
 	public void TheBestTimeIsStoredAndShown()
 	{
-		newGameWinScript win = Play(3, 130f);
+		newGameWinScript win = Scenes.Win(3, 130f);
 		Assert.Equal(2, PlayerPrefs.GetInt(gameEnum.bestLevel3Min));
 		Assert.Equal(10, PlayerPrefs.GetInt(gameEnum.bestLevel3Sec));
 		Assert.Equal(100, PlayerPrefs.GetInt(gameEnum.bestLevel12Min));
@@ -55,7 +47,7 @@ public class WinTests
 		PlayerPrefs.SetInt(gameEnum.bestLevel3Sec, bestSeconds);
 		PlayerPrefs.SetInt(gameEnum.bestLevel4Min, 5);
 		PlayerPrefs.SetInt(gameEnum.bestLevel4Sec, 0);
-		Play(3, 130f);
+		Scenes.Win(3, 130f);
 		Assert.Equal(minutes, PlayerPrefs.GetInt(gameEnum.bestLevel3Min));
 		Assert.Equal(seconds, PlayerPrefs.GetInt(gameEnum.bestLevel3Sec));
 		Assert.Equal(5, PlayerPrefs.GetInt(gameEnum.bestLevel4Min));
@@ -65,7 +57,7 @@ public class WinTests
 	[Fact]
 	public void AchievementsThenThePopupAdThenTheAd()
 	{
-		Play(3, 130f);
+		Scenes.Win(3, 130f);
 		Debug.lines.Clear();
 		Engine.Frame(0.9f);
 		Assert.Empty(Debug.lines);
@@ -82,7 +74,7 @@ public class WinTests
 	[Fact]
 	public void ButtonsAreSizedAndMoveUpToTheirRows()
 	{
-		Play(3, 130f);
+		Scenes.Win(3, 130f);
 		Engine.Frame(2f);
 		Rect facebook = GameObject.Find("Facebook").guiTexture.GetScreenRect();
 		Assert.Equal(0.21f * Screen.height, facebook.y, 2);
@@ -95,7 +87,7 @@ public class WinTests
 	[Fact]
 	public void EachButtonDoesItsJob()
 	{
-		Play(3, 130f);
+		Scenes.Win(3, 130f);
 		Engine.Frame(4f);
 		Debug.lines.Clear();
 		Scenes.Click("Facebook");
