@@ -49,8 +49,7 @@ public class steering : MonoBehaviour {
 		}
 		else if(Input.GetMouseButtonUp(0))
 		{
-			float finalAngle=0.1f;
-			angle=finalAngle;
+			angle=0.1f;
 			rotating = false;
 		}
 		
